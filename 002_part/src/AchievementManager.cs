@@ -41,6 +41,15 @@ public class AchievementManager
 	public static void UnlockFinishedAchievements(bool levelFinished)
 	{
 	}
+	
+	/// <summary>
+	/// Reports the level's time to the counters and saves them, which checks the achievements.
+	/// </summary>
+	public static void LevelEnded(float time)
+	{
+		ObjectCounterManager.ReportLevelTime(time);
+		ObjectCounterManager.SaveAll();
+	}
 }
 
 //

@@ -48,6 +48,11 @@ public class Menu : MonoBehaviour {
 	private static float _timeScaleBackup;
 	private static bool _paused = false;
 	
+	/// <summary>
+	/// White, so the loading texture is drawn as it is.
+	/// </summary>
+	public static Color backgroundColor = Color.white;
+	
 	public bool _isPauseMenu = false;
 	/// <summary>
 	/// Static so it survives scene reloads; the first Awake after boot starts audio and the level
@@ -102,6 +107,14 @@ public class Menu : MonoBehaviour {
 				Time.timeScale = _timeScaleBackup;
 			}	
 		}
+	}
+	
+	/// <summary>
+	/// The folder of the running program.
+	/// </summary>
+	public static string ExecutableDirectory()
+	{
+		return System.AppDomain.CurrentDomain.BaseDirectory;
 	}
 	
 	public static void TogglePause()

@@ -6,7 +6,7 @@ public class LevelManager : MonoBehaviour
 	/// <summary>
 	/// Snapshot of settings that must survive a full prefs wipe; _language is not written back.
 	/// </summary>
-	private class PlayerOptions
+	public class PlayerOptions
 	{
 		public readonly int _soundsVolume;
 		public readonly int _musicVolume;
@@ -20,8 +20,8 @@ public class LevelManager : MonoBehaviour
 		}
 	}
 	
-	public static readonly string _soundsVolumeKey = "_soundsVolume";
-	public static readonly string _musicVolumeKey = "_musicVolume";
+	public static readonly string _soundsVolumeKey = "soundsVolume";
+	public static readonly string _musicVolumeKey = "musicVolume";
 	
 	/// <summary>
 	/// Keyed by level name; Hashtable.Add throws on a duplicate name, so every table entry needs a
@@ -34,6 +34,39 @@ public class LevelManager : MonoBehaviour
 	private Level _previousLevel;
 	private float _timeStartLevel;
 	private bool _showingLoadingScreen;
+	
+	public static LevelManager instance
+	{
+		get { return _instance; }
+	}
+	
+	private void Awake()
+	{
+		_instance = this;
+		_levels = new Hashtable();
+		if (_isLITEVersion)
+			PopulateLevelsTableLITE();
+		else
+			PopulateLevelsTable();
+	}
+	
+	/// <summary>
+	/// The scene's level becomes the current one, its clock starts and the loading screen goes.
+	/// </summary>
+	private void OnLevelWasLoaded(int level)
+	{
+		_currentLevel = (Level) _levels[Application.loadedLevelName];
+		_timeStartLevel = Time.time;
+		HideLoadingScreen();
+	}
+	
+	/// <summary>
+	/// The table's entry of that name, or null.
+	/// </summary>
+	public Level GetLevel(string levelName)
+	{
+		return (Level) _levels[levelName];
+	}
 	
 	/// <summary>
 	/// Every level starts LOCKED in memory; the saved status is read later by LoadLevelStatus.
@@ -274,7 +307,7 @@ public class LevelManager : MonoBehaviour
 					SaveLevelStatus(nextLevel);
 				}
 			}
-			AchievementsHub.LevelEnded(Time.time - _timeStartLevel);
+			AchievementManager.LevelEnded(Time.time - _timeStartLevel);
 			
 			FadeCameraOut();
 			
@@ -404,7 +437,7 @@ public class LevelManager : MonoBehaviour
 	public void ShowGameOver()
 	{	
 		// level record time for Milestone3
-		AchievementsHub.LevelEnded(Time.time - _timeStartLevel);
+		AchievementManager.LevelEnded(Time.time - _timeStartLevel);
 		
 		HUDManager.instance.gameObject.SendMessage("ShowGameOver");
 	}

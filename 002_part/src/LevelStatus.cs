@@ -9,7 +9,10 @@ public enum LevelStatus {
 	/// </summary>
 	locked,
 	unlocked,
-	completed
+	completed,
+	LOCKED,
+	CURRENT,
+	COMPLETED
 }
 
 /////////////////////////////////

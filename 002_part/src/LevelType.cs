@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The last value marks levels outside the five worlds.
+/// The value other marks levels outside the five worlds.
 /// </summary>
 public enum LevelWorld {
 	world0,
@@ -9,7 +9,11 @@ public enum LevelWorld {
 	world2,
 	world3,
 	world4,
-	other
+	other,
+	NONE,
+	SAMURAI,
+	WIZARD,
+	PIRATE
 }
 
 public enum LevelType {
@@ -18,5 +22,36 @@ public enum LevelType {
 	story,
 	system,
     special,
-	loading
+	loading,
+	INTRO,
+	HUB,
+	STORY,
+	ACTION,
+	TUTO,
+	WIZ1,
+	WIZ2,
+	WIZ3,
+	WIZ4,
+	WIZ5,
+	WIZ6,
+	WIZ7,
+	WIZ8,
+	WIZ9,
+	WIZ10,
+	WIZ11,
+	WIZ12,
+	WIZ13,
+	WIZ14,
+	WIZ15,
+	WIZ16,
+	WIZ17,
+	WIZ18,
+	GENGUNTURN,
+	GUNLOBGUN,
+	GUNPIC,
+	NONE,
+	MENU,
+	SAMURAIGARDENCHALLENGE,
+	GAS1,
+	PIR1
 }

@@ -19,15 +19,15 @@ public class LoadingScreen : MonoBehaviour {
 	
 	void FadeOutAndDestroy()
 	{
-		StartCoroutine(Utils.TransitionColorLinear(_color, _targetColor, 30, (c) => _color = c));
+		StartCoroutine(Util.TransitionColorLinear(_color, _targetColor, 30, (c) => _color = c));
 		Destroy(gameObject, 0.5f);
 	}
 	
 	void OnGUI()
 	{
-		if (Bootstrap.GivesPermission())
+		if (LoadingManager.GivesPermission())
 		{
-			// Nothing is drawn until Bootstrap permits it.
+			// Nothing is drawn until the first load is done.
 			GUI.color = _color;
 			if (_texture)
 				GUI.DrawTexture(UIManager.GetBackgroundRect(_texture), _texture);

@@ -16,6 +16,13 @@ public class LocalizationManager : MonoBehaviour {
 
     private string _currentLanguage = null;
 	private AssetBundle _localizedAssets;
+	
+    /// <summary>
+    /// Index of the current language in Localization._supportedLanguages.
+    /// </summary>
+	public int _language {
+		get { return System.Array.IndexOf(Localization._supportedLanguages, _currentLanguage); }
+	}
     /// <summary>
     /// Falls back to English when no language was ever saved, then applies it as if chosen.
     /// </summary>

@@ -32,7 +32,9 @@ public class LocalizedAssetsObserver : MonoBehaviour {
 		if(_observers == null)
 			return;
 		foreach(LocalizedAsset a in _observers) {
-			a.LoadAssets();
+			// Assets of an unloaded scene stay registered; they are skipped.
+			if(a)
+				a.LoadAssets();
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// On-screen message display reached through a static instance.
@@ -11,7 +12,7 @@ public class Marquee : MonoBehaviour
 	
 	private void Awake()
 	{
-		
+		_instance = this;
 	}
 	
 	// Use this for initialization
@@ -21,6 +22,9 @@ public class Marquee : MonoBehaviour
 	
 	private void EnableRenderer( bool enable ) 
 	{
+		renderer.enabled = enable;
+		if (_shadow)
+			_shadow.renderer.enabled = enable;
 	}
 	
 	/// <summary>
@@ -33,7 +37,20 @@ public class Marquee : MonoBehaviour
 	
 	private void StartShowMessage( string message )
 	{
-		// Starts the coroutine by name, so it needs a method named ShowMessage.
-		StartCoroutine("ShowMessage", message);
+		// Starts the coroutine by name, so it needs a method named ShowMessageCoroutine.
+		StartCoroutine("ShowMessageCoroutine", message);
+	}
+	
+	/// <summary>
+	/// Shows the message, and its shadow, for a few seconds.
+	/// </summary>
+	private IEnumerator ShowMessageCoroutine( string message )
+	{
+		(GetComponent(typeof(TextMesh)) as TextMesh).text = message;
+		if (_shadow)
+			(_shadow.GetComponent(typeof(TextMesh)) as TextMesh).text = message;
+		EnableRenderer(true);
+		yield return new WaitForSeconds(3.0f);
+		EnableRenderer(false);
 	}
 }

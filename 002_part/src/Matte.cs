@@ -9,7 +9,7 @@ public class Matte : MonoBehaviour
     private float _xmin, _xmax;
     private float _ymin, _ymax;
     private float _sizex, _sizey;
-    public MatteAlignment matteAlignment = MatteAlignment.alignCentered;
+    public MatteAlignment matteAlignment = MatteAlignment.center;
 
     private void Start()
     {

@@ -77,6 +77,7 @@ public class LevelBrowserMenuPage : MenuPage {
 	}
 	
 	public override void OnGUI() {
+		SaveCurrentLevelName();
 		// No play button until a level name was captured.
 		if (_currentLevelName == null)
 			return;
@@ -89,9 +90,9 @@ public class LevelBrowserMenuPage : MenuPage {
 		c.a = 1.0f;
 		GUI.color = c;
 		if(GUI.Button(new Rect (Screen.width/2 - buttonWidth/2, Screen.height - buttonHeight - buttonWidth/10, buttonWidth, buttonHeight), "play level")) {
-			// The level is queued for load first; Local.StartLevel runs in the same frame.
+			// The level is queued for load first; its counters start in the same frame.
 			Application.LoadLevel(_currentLevelName);
-			Local.StartLevel(_currentLevelName);
+			ObjectCounterManager.SetCurrentLevel(_currentLevelName);
 		}
 		GUI.color = guiColor;
 	}

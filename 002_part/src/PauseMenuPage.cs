@@ -23,7 +23,7 @@ public class PauseMenuPage : MenuPage {
 			_menu.PlaySoundOnButtonPressed(0);
 			// Level load is queued before the page is popped; the pop also unpauses when this was
 			// the only page.
-			Application.LoadLevel("MenuScreen");
+			Application.LoadLevel("title");
 			_menu.HidePauseMenu();
 		}
 		GUI.color = guiColor;

@@ -18,7 +18,7 @@ public class ReportDataClearedMenuPage : MenuPage {
 		c.a = 1.0f;
 		GUI.color = c;
 		// Draw dark background to make the text stand out.
-		Utils.DrawTexture(new Rect(0.0f, Screen.height/2 - (float)buttonHeight/2, Screen.width, buttonHeight), Utils.SemiTransparent(Color.black));
+		Util.DrawTexture(new Rect(0.0f, Screen.height/2 - (float)buttonHeight/2, Screen.width, buttonHeight), Util.SemiTransparent(Color.black));
 		string text = "Highscores have been permanently deleted !";
 		GUIStyle style = new GUIStyle();
 		style.font = _menu._bigFont;
@@ -27,7 +27,7 @@ public class ReportDataClearedMenuPage : MenuPage {
 		style.fontSize = (int)((float)buttonHeight/1.5f);
 		Vector2 textSize = style.CalcSize(new GUIContent(text));
 		// Centred horizontally from the measured text width.
-		Utils.Text(new Rect(Screen.width/2 - textSize.x/2, Screen.height/2, Screen.width, buttonHeight), text, style);
+		Util.Text(new Rect(Screen.width/2 - textSize.x/2, Screen.height/2, Screen.width, buttonHeight), text, style);
 		if(GUI.Button(new Rect(Screen.width/2-buttonWidth/2, 7*Screen.height/8-buttonHeight/2, buttonWidth, buttonHeight), _menu._buttonBack)) {
 			_menu.PlaySoundOnButtonPressed(0);
 			_menu.PopMenuPage();

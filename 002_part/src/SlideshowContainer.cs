@@ -211,7 +211,7 @@ public partial class SlideshowContainer : MonoBehaviour {
 			case State.sliding:
 				_targetOffset = 0.0f;
 				// Eases toward zero over 30 steps, then stands.
-				if (Utils.TransitionLinear(30, ref _offset, 0.0f))
+				if (Util.TransitionLinear(30, ref _offset, 0.0f))
 					_state = State.stand;
 				WrapIndexAndOffset();
 				break;
@@ -346,7 +346,7 @@ public partial class SlideshowContainer : MonoBehaviour {
 			// cluster tap during swipe animation
 			if(Input.touchCount > 0) {
 				// During a touch the swipe is settled first, so the new index draws at once.
-				Utils.TransitionLinear(30, ref _offset, 0);
+				Util.TransitionLinear(30, ref _offset, 0);
 				WrapIndexAndOffset();				
 			}
 			break;

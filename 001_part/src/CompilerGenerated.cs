@@ -1,0 +1,23 @@
+#pragma warning disable 168
+#pragma warning disable 219
+using Boo.Lang.Runtime;
+using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+/// <summary>
+/// The callable types that the Boo compiler generated for the project.
+/// </summary>
+public sealed class CompilerGenerated
+{
+    /// <summary>
+    /// Takes nothing: the pre and post state updates, the camera update.
+    /// </summary>
+    public delegate void cs();
+
+    /// <summary>
+    /// Takes the int event code: the states.
+    /// </summary>
+    public delegate void cr(int evt);
+}

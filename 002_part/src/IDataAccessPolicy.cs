@@ -1,0 +1,7 @@
+/////////////////////////////////
+// IDataAccessPolicy           //
+/////////////////////////////////
+public interface IDataAccessPolicy {
+	int GetIntValue(string key);
+	void SetIntValue(string key, int value);
+}
