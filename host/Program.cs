@@ -73,7 +73,7 @@ public static class Program
 				break;
 			case "prefs":
 				foreach (string key in PlayerPrefs.Keys)
-					Console.WriteLine("  " + key + " = " + (PlayerPrefs.HasKey(key) && PlayerPrefs.GetString(key, null) != null ? PlayerPrefs.GetString(key) : PlayerPrefs.GetInt(key).ToString()));
+					Console.WriteLine("  " + key + " = " + (PlayerPrefs.GetString(key, null) ?? PlayerPrefs.GetInt(key).ToString()));
 				break;
 			default:
 				throw new ArgumentException("unknown command " + w[0]);

@@ -183,6 +183,10 @@ public class Menu : MonoBehaviour {
 		PushMenuPage(page);
 	}
 	
+	public void ShowClearDataPage() {
+		PushMenuPage(new ConfirmClearDataMenuPage(this));
+	}
+	
 	public void ShowBuyNowPage() {
 		// Pause before pushing so time stops while the page shows.
 		SetPaused(true);
