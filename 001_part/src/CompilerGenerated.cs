@@ -1,11 +1,3 @@
-#pragma warning disable 168
-#pragma warning disable 219
-using Boo.Lang.Runtime;
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
-using System;
-using Boo.Lang;
-using UnityEngine;
-
 /// <summary>
 /// The callable types that the Boo compiler generated for the project.
 /// </summary>

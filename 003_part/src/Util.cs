@@ -51,13 +51,13 @@ public partial class Util : MonoBehaviour
 	{
 		// 過小的投影值會資料遺失而讓物件亂飛
 		// 在逼近此值進位
-		if (rigidbody.velocity.x <= 0.1 && rigidbody.velocity.x >= -0.1)
+		if (rigidbody.velocity.x <= 0.1f && rigidbody.velocity.x >= -0.1f)
 		{
 			// Both bounds are inclusive, so exactly ±0.1 is also zeroed.
 			rigidbody.velocity = new Vector3 (0,rigidbody.velocity.y,rigidbody.velocity.z) ;
 		}
 
-		if (rigidbody.velocity.z <= 0.1 && rigidbody.velocity.z >= -0.1)
+		if (rigidbody.velocity.z <= 0.1f && rigidbody.velocity.z >= -0.1f)
 		{
 			rigidbody.velocity = new Vector3 (rigidbody.velocity.x,rigidbody.velocity.y,0) ;
 		}
