@@ -30,8 +30,10 @@ public class BuyNowMenuPage : MenuPage {
 		Rect smallRect = new Rect (Screen.width / 2 - buttonWidth / 4, 2 * Screen.height / 3 - buttonHeight, buttonWidth / 2, buttonHeight);
 		if(GUI.Button(smallRect, _menu._buttonNoThanks)) {
 			_menu.PlaySoundOnButtonPressed(0);
-			// Popping the last page unpauses the game, which resumes play after declining.
+			// Popping only unpauses at the bottom page, so the game is unpaused here to resume play
+			// after declining.
 			_menu.PopMenuPage ();
+			Menu.SetPaused(false);
 		}
 		GUI.color = guiColor;
 	}
