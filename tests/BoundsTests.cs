@@ -64,8 +64,7 @@ public class BoundsTests : GameTest
 
 	static void StartLevel()
 	{
-		StartGame();
-		Restart();
+		LaterStart();
 		Application.LoadLevel("garden_1");
 		Engine.Frames(3);
 	}

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -25,32 +24,6 @@ public class BrowserTests : GameTest
 		return Enum.Parse(typeof(SlideshowContainer).GetNestedType("State", System.Reflection.BindingFlags.NonPublic), name);
 	}
 
-	// A later start: the level browser with its "play level" button.
-	static void StartAgain()
-	{
-		StartGame();
-		Engine.Frame();
-		Restart();
-		Engine.Frame();
-	}
-
-	// What the action printed, sounds included.
-	static string Printed(Action action)
-	{
-		StringWriter output = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(output);
-		try
-		{
-			action();
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
-		return output.ToString();
-	}
-
 	static string Tap(Rect arrow)
 	{
 		float x = arrow.x + arrow.width / 2, y = arrow.y + arrow.height / 2;
@@ -66,7 +39,7 @@ public class BrowserTests : GameTest
 	[Fact]
 	public void TappingTheArrowsStepsThroughTheSlidesWithTheLevelNameAndASound()
 	{
-		StartAgain();
+		LaterStart();
 		Assert.Equal("Garden 1 - intro story", NameUnderSlide());
 
 		Assert.Contains("ButtonSFX plays Slide", Tap(Scenes.BrowseRight));
@@ -83,7 +56,7 @@ public class BrowserTests : GameTest
 	[Fact]
 	public void TheArrowsWrapAtBothEnds()
 	{
-		StartAgain();
+		LaterStart();
 		Tap(Scenes.BrowseLeft);
 		Assert.Equal(3, Index(Slides()));
 		Assert.Equal("Final Hub", NameUnderSlide());
@@ -96,7 +69,7 @@ public class BrowserTests : GameTest
 	[Fact]
 	public void ALevelMissingFromTheTableShowsNoName()
 	{
-		StartAgain();
+		LaterStart();
 		Slides()._levelNames[0] = "no_such_level";
 		Engine.Frame();
 		Assert.Equal("", NameUnderSlide());
@@ -106,7 +79,7 @@ public class BrowserTests : GameTest
 	[Fact]
 	public void SetIndexJumpsWhileStandingOrSwipingAndTheSlidesComeBackToRest()
 	{
-		StartAgain();
+		LaterStart();
 		SlideshowContainer slides = Slides();
 		Assert.Contains("ButtonSFX plays Slide", Printed(() => slides.SetIndex(1)));
 		Assert.Equal(1, Index(slides));
@@ -130,7 +103,7 @@ public class BrowserTests : GameTest
 	[Fact]
 	public void SetIndexIsIgnoredWhileTheSlidesMove()
 	{
-		StartAgain();
+		LaterStart();
 		SlideshowContainer slides = Slides();
 		foreach (string moving in new[] { "sliding", "inertia", "scrolling" })
 		{
@@ -145,7 +118,7 @@ public class BrowserTests : GameTest
 	public void PlayLoadsTheLevelOfTheSlideOnScreenAndStartsItsCounters()
 	{
 		SetStatic(typeof(ObjectCounterManager), "currentLevel", null);
-		StartAgain();
+		LaterStart();
 		Tap(Scenes.BrowseRight);
 
 		Click("play level");

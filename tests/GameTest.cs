@@ -47,6 +47,32 @@ public abstract class GameTest : IDisposable
 		Scenes.Start();
 	}
 
+	// What the action printed, sounds and the stand-ins' calls included.
+	protected static string Printed(Action action)
+	{
+		StringWriter output = new StringWriter();
+		TextWriter console = Console.Out;
+		Console.SetOut(output);
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Console.SetOut(console);
+		}
+		return output.ToString();
+	}
+
+	// A later start: the first start only shows the splash page, the next shows the level browser.
+	protected static void LaterStart()
+	{
+		StartGame();
+		Engine.Frame();
+		Restart();
+		Engine.Frame();
+	}
+
 	protected static void Click(float x, float y)
 	{
 		Engine.PostClick(x, y);

@@ -48,7 +48,7 @@ public class MenuTests : GameTest
 		EnterALevel();
 		Menu menu = Find<Menu>();
 
-		string output = Output(() => GameObject.Find("PauseMenuButton").SendMessage("OnButtonPressed", Vector3.zero));
+		string output = Printed(() => GameObject.Find("PauseMenuButton").SendMessage("OnButtonPressed", Vector3.zero));
 		Engine.Frame();
 		Assert.Contains("[Audio] ButtonSFX plays Click once", output);
 		Assert.IsType<PauseMenuPage>(TopPage(menu));
@@ -99,10 +99,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void ClearHighScoresCancelsOrDeletesOnlyTheScoreFilesAndReportsIt()
 	{
-		StartGame();
-		Engine.Frame();
-		Restart();
-		Engine.Frame();
+		LaterStart();
 		Menu menu = Find<Menu>();
 		string directory = Menu.ExecutableDirectory();
 		string id = Guid.NewGuid().ToString("N");
@@ -144,10 +141,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void BuyNowStopsTimeBuyOpensTheStoreAndNoThanksResumes()
 	{
-		StartGame();
-		Engine.Frame();
-		Restart();
-		Engine.Frame();
+		LaterStart();
 		Menu menu = Find<Menu>();
 
 		menu.ShowBuyNowPage();
@@ -155,7 +149,7 @@ public class MenuTests : GameTest
 		Engine.Frame();
 		Assert.IsType<BuyNowMenuPage>(TopPage(menu));
 
-		string output = Output(() => Click("ButtonBuyNow_English"));
+		string output = Printed(() => Click("ButtonBuyNow_English"));
 		Assert.Contains("[Application] OpenURL http", output);
 
 		Click("ButtonNoThanks_English");
@@ -203,7 +197,7 @@ public class MenuTests : GameTest
 	{
 		OpenOptionsInALevel();
 
-		string volumeClicks = Output(delegate
+		string volumeClicks = Printed(delegate
 		{
 			Click("SoundOn");
 			Engine.Frame();
@@ -213,16 +207,13 @@ public class MenuTests : GameTest
 		Assert.Equal(1.0f, Source("ButtonSFX").volume);
 		Assert.DoesNotContain("Reloading Loc Assets", volumeClicks);
 
-		Assert.Contains("Reloading Loc Assets", Output(() => Click("ButtonLanguage")));
+		Assert.Contains("Reloading Loc Assets", Printed(() => Click("ButtonLanguage")));
 	}
 
 	// A later start, then the first slide's level through the level browser's "play level".
 	static void EnterALevel()
 	{
-		StartGame();
-		Engine.Frame();
-		Restart();
-		Engine.Frame();
+		LaterStart();
 		Click("play level");
 		Engine.Frame();
 		Assert.NotEqual("title", Application.loadedLevelName);
@@ -250,21 +241,5 @@ public class MenuTests : GameTest
 	static AudioSource Source(string name)
 	{
 		return GameObject.Find("SoundManager").transform.Find(name).GetComponent<AudioSource>();
-	}
-
-	static string Output(Action action)
-	{
-		StringWriter output = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(output);
-		try
-		{
-			action();
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
-		return output.ToString();
 	}
 }
