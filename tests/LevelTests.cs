@@ -24,6 +24,8 @@ public class LevelTests : GameTest
 	public void CompletingALevelSavesItUnlocksTheNextAndLoadsItAfterTheFade()
 	{
 		LevelManager manager = InLevel("garden_1");
+		GameObject hudPart = Object("Lives");
+		hudPart.transform.parent = HUDManager.instance.transform;
 		manager.LevelComplete();
 		Assert.NotNull(GameObject.Find("MainCamera").GetComponent<FadeToBlack>());
 		Assert.True(PlayerPrefs.HasKey("garden_1_COMPLETED"));
@@ -33,6 +35,7 @@ public class LevelTests : GameTest
 		Engine.Wait(0.1f);
 		Assert.Equal("garden_2", Application.loadedLevelName);
 		Assert.Same(manager.GetLevel("garden_2"), Current(manager));
+		Assert.False(hudPart.activeSelf);
 		Assert.Empty(Engine.Exceptions);
 	}
 
