@@ -28,7 +28,7 @@ namespace OpenFeint
 
 		public static void Initialize(string productKey, string productSecret, string displayName, NotificationPosition position, Color color)
 		{
-			Record("Initialize(" + displayName + ", " + position + ")");
+			Record("Initialize(" + productKey + ", " + productSecret + ", " + displayName + ", " + position + ", " + color + ")");
 		}
 
 		public static void TemporarilyDisableUserNotifications()

@@ -29,11 +29,6 @@ namespace UnityEngine
 			_pixels[y * width + x] = color;
 		}
 
-		public Color GetPixel(int x, int y)
-		{
-			return _pixels == null ? new Color(0, 0, 0, 0) : _pixels[y * width + x];
-		}
-
 		public void Apply()
 		{
 		}

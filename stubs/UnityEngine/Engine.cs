@@ -308,9 +308,7 @@ namespace UnityEngine
 			}
 			try
 			{
-				IEnumerator routine = m.Invoke(c, args) as IEnumerator;
-				if (routine != null)
-					StartCoroutine((MonoBehaviour)c, routine);
+				m.Invoke(c, args);
 			}
 			catch (TargetInvocationException e)
 			{
@@ -376,8 +374,6 @@ namespace UnityEngine
 					due = false;
 				else if (c._waitFor is WaitForSeconds)
 					due = _time + Epsilon >= c._resumeAt;
-				else if (c._waitFor is Coroutine)
-					due = ((Coroutine)c._waitFor)._done;
 				else
 					due = c._frame < Time.frameCount;
 				if (due)

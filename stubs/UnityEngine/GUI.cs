@@ -5,10 +5,7 @@ namespace UnityEngine
 {
 	public enum EventType
 	{
-		MouseDown,
-		MouseUp,
-		Repaint,
-		Layout
+		Repaint
 	}
 
 	public class Event

@@ -298,8 +298,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount { get { return _children.Count; } }
-
 		// The direct child of that name, or null.
 		public Transform Find(string name)
 		{
