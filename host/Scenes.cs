@@ -67,7 +67,8 @@ public static class Scenes
 		slideshow._textureDone = Texture("ButtonDone", 256, 96);
 		slideshow._soundDoneButton = Clip("Done");
 
-		Object("Textures", typeof(Textures)).GetComponent<Textures>()._heavyTextures = new Texture2D[] { Texture("Background", 1024, 768) };
+		Texture2D background = Texture("Background", 1024, 768);
+		Object("Textures", typeof(Textures)).GetComponent<Textures>()._heavyTextures = new Texture2D[] { background };
 
 		GameObject intro = Object("IntroScreen", typeof(IntroScreen), typeof(MeshRenderer), typeof(LocalizedMaterialAsset));
 		intro.GetComponent<IntroScreen>()._font = new Font { name = "IntroFont" };
@@ -75,7 +76,7 @@ public static class Scenes
 
 		TexturePreloader preloader = Object("TexturePreloader", typeof(TexturePreloader)).GetComponent<TexturePreloader>();
 		preloader._loadingScreen = Texture("LoadingPicture", 1024, 768);
-		preloader._texturesToPreload = new Texture2D[] { Texture("Background", 1024, 768), Texture("Slide0", 640, 480) };
+		preloader._texturesToPreload = new Texture2D[] { background, (Texture2D)slides._textures[0] };
 
 		GameObject loading = Object("LoadingScreen", typeof(LoadingScreen), typeof(TextMesh), typeof(MeshRenderer), typeof(LocalizedLoadingScreen));
 		loading.tag = "LoadingScreen";
