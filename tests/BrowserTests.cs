@@ -101,6 +101,18 @@ public class BrowserTests : GameTest
 	}
 
 	[Fact]
+	public void WhileSlidingTheArrowStaysOnScreenAndFadesByTheOffsetsShareOfTheScreen()
+	{
+		LaterStart();
+		Set(Slides(), "_state", SlideState("sliding"));
+		Set(Slides(), "_offset", -200.0f);
+		Engine.Frame();
+		DrawCall arrow = Drawn("ArrowPrevious");
+		Assert.InRange(arrow.Rect.x, 0.0f, Screen.width - arrow.Rect.width);
+		Assert.InRange(arrow.Alpha, 0.5f, 1.0f);
+	}
+
+	[Fact]
 	public void SetIndexIsIgnoredWhileTheSlidesMove()
 	{
 		LaterStart();

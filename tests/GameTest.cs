@@ -23,6 +23,7 @@ public abstract class GameTest : IDisposable
 		SetStatic(typeof(Menu), "_timeScaleBackup", 0.0f);
 		SetStatic(typeof(LoadingManager), "_initialLoaded", false);
 		SetStatic(typeof(ObjectCounterManager), "counters", null);
+		SetStatic(typeof(LevelManager), "_isLITEVersion", false);
 		foreach (Type t in new Type[] { typeof(LevelManager), typeof(HUDManager), typeof(BoundsManager), typeof(Marquee), typeof(Textures) })
 			SetStatic(t, "_instance", null);
 	}

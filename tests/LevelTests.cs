@@ -64,7 +64,7 @@ public class LevelTests : GameTest
 	public void FailingGoesToTheWorldsCreditsFromTheFirstLevelTypesAndElseBack()
 	{
 		LevelManager manager = InLevel("garden_2");
-		foreach ((LevelType type, string expected) in new[] { (LevelType.STORY, "garden_1"), (LevelType.WIZ1, "creditsWizard"), (LevelType.GAS1, "creditsSamurai"), (LevelType.PIR1, "creditsPirate") })
+		foreach ((LevelType type, string expected) in new[] { (LevelType.STORY, "garden_1"), (LevelType.WIZ1, "garden_1"), (LevelType.WIZARD1, "creditsWizard"), (LevelType.GAS1, "creditsSamurai"), (LevelType.PIR1, "creditsPirate") })
 		{
 			Application.LoadLevel("garden_2");
 			Engine.Frame();
@@ -73,6 +73,16 @@ public class LevelTests : GameTest
 			Engine.Wait(2.5f);
 			Assert.Equal(expected, Application.loadedLevelName);
 		}
+		Assert.Empty(Engine.Exceptions);
+	}
+
+	[Fact]
+	public void TheReducedTableLeadsFromTheLastHubToTheWizardCredits()
+	{
+		SetStatic(typeof(LevelManager), "_isLITEVersion", true);
+		InLevel("hub_05_afterBoss").LevelComplete();
+		Engine.Wait(2.5f);
+		Assert.Equal("creditsWizard", Application.loadedLevelName);
 		Assert.Empty(Engine.Exceptions);
 	}
 

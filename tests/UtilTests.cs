@@ -76,17 +76,20 @@ public class UtilTests : GameTest
 		parent.transform.eulerAngles = new Vector3(0, 30, 0);
 		Engine.Frame();
 		AssertAngles(new Vector3(0, 0, 60), sprite.transform.eulerAngles);
+		parent.transform.eulerAngles = new Vector3(30, 0, 0);
+		Engine.Frame();
+		AssertAngles(new Vector3(0, 0, 270), sprite.transform.eulerAngles);
+		parent.transform.eulerAngles = new Vector3(-30, 0, 0);
+		Engine.Frame();
+		AssertAngles(new Vector3(0, 0, 90), sprite.transform.eulerAngles);
 		Assert.Empty(Engine.Exceptions);
 	}
 
 	[Fact]
-	public void FrameCounterWritesTheFramerateEachSecondOnceStarted()
+	public void FrameCounterWritesTheFramerateEachSecond()
 	{
-		FrameCounter3DText counter = Object("Counter", typeof(TextMesh), typeof(FrameCounter3DText)).GetComponent<FrameCounter3DText>();
-		TextMesh text = counter.GetComponent<TextMesh>();
-		Engine.Frame();
-		counter.StartCoroutine(counter.Main2());
-		Engine.Frames(29);
+		TextMesh text = Object("Counter", typeof(TextMesh), typeof(FrameCounter3DText)).GetComponent<TextMesh>();
+		Engine.Frames(30);
 		Assert.Equal("", text.text);
 		Engine.Frame();
 		Assert.Equal("framerate : " + Util.Framerate, text.text);

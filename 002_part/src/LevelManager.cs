@@ -222,9 +222,9 @@ public class LevelManager : MonoBehaviour
 		AddLevel("dungeon_18_volriciocube", "Wizard_level_volriciocube", 65, LevelType.WIZ6, LevelWorld.WIZARD, "dungeon_19_boss", "dungeon_17_passagetransfo");
 		AddLevel("dungeon_19_boss", "Wizard_level_boss", 66, LevelType.WIZ5, LevelWorld.WIZARD, "rewardBoots", "dungeon_18_volriciocube");
 		AddLevel("rewardBoots", "Wizard_level_rewardBoots", 67, LevelType.WIZ8, LevelWorld.WIZARD, "hub_05_afterBoss", "dungeon_19_boss");
-		AddLevel("hub_05_afterBoss", "Wizard_level_hub_05_afterBoss", 68, LevelType.HUB, LevelWorld.WIZARD, "dungeon_20_sandulecaixe", "rewardBoots");
-		// dungeon_20_sandulecaixe is not in this table, so the chain must stop at
-		// hub_05_afterBoss.
+		// dungeon_20_sandulecaixe is not in this table, so the chain goes from hub_05_afterBoss to
+		// the wizard credits.
+		AddLevel("hub_05_afterBoss", "Wizard_level_hub_05_afterBoss", 68, LevelType.HUB, LevelWorld.WIZARD, "creditsWizard", "rewardBoots");
 		AddLevel("creditsWizard", "Wizard_credits", 69, LevelType.NONE, LevelWorld.WIZARD, "title", "hub_05_afterBoss");
 		AddLevel("title", "Menu", 0, LevelType.MENU, LevelWorld.NONE, "", "");
 	}
@@ -323,7 +323,7 @@ public class LevelManager : MonoBehaviour
 			{
 				LoadLevel("creditsSamurai");
 			}			
-			else if (_currentLevel._levelType == LevelType.WIZ1)
+			else if (_currentLevel._levelType == LevelType.WIZARD1)
 			{
 				LoadLevel("creditsWizard");
 			}

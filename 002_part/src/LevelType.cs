@@ -53,5 +53,6 @@ public enum LevelType {
 	MENU,
 	SAMURAIGARDENCHALLENGE,
 	GAS1,
-	PIR1
+	PIR1,
+	WIZARD1
 }

@@ -133,7 +133,7 @@ public partial class SlideshowContainer : MonoBehaviour {
 				}
 				
 				// Fade by distance: centre at offset 0 gives 1, one step away gives 0.
-				alpha = 1.0f + 0.9f * _offset - (float)Mathf.Abs(relativeIndex);
+				alpha = 1.0f + 0.9f * offsetFactorX(_offset) - (float)Mathf.Abs(relativeIndex);
 			
 				// Scaled from a 1077x768 layout.
 				texWidth = tex.width * Screen.width / 1077;
@@ -141,7 +141,7 @@ public partial class SlideshowContainer : MonoBehaviour {
 				int leftIndent = (Screen.width - texWidth) / 2 + (int)(offsetFactorX(_offset) * texWidth);
 				for (int j = relativeIndex; j < 2 * limit; ++j)
 					leftIndent += texWidth / Mathf.Max(1, Mathf.Abs(j));
-				xPos = _offset * (float)texWidth + leftIndent;
+				xPos = _offset + leftIndent;
 				yPos += texHeight  - offsetFactorY(_offset) * texHeight;
 			} else {
 				// Standing size uses height for both axes to keep the aspect ratio.
@@ -330,7 +330,7 @@ public partial class SlideshowContainer : MonoBehaviour {
 			case TouchPhase.Canceled:
 				if(_state == State.swiping)
 				{
-					_state = State.swiping;
+					_state = State.scrolling;
 				}
 				break;
 		}	

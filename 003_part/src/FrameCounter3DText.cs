@@ -12,6 +12,7 @@ public class FrameCounter3DText : MonoBehaviour
 	{
 		// The cast is redundant, because GetComponent<TextMesh> already returns a TextMesh.
 		TM = (TextMesh)this.gameObject.GetComponent<TextMesh>();
+		StartCoroutine(Main2());
 	}
 
 	public void Main()
