@@ -1,4 +1,4 @@
-// Stand-in for the Boo runtime (Boo.Lang.dll): the types that the decompiled 001_part names.
+// Stand-in for the Boo runtime (Boo.Lang.dll): the types that the decompiled gameplay classes name.
 // No package serves Boo.Lang.
 using System;
 using System.Collections;
