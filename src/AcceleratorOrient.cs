@@ -18,7 +18,7 @@ public class AcceleratorOrient : MonoBehaviour
     /// <summary>
     /// UpdateCamera holds either PlayerCamera or EditorCamera. The two Set methods swap it.
     /// </summary>
-    private CompilerGenerated.cs UpdateCamera;
+    private CompilerGenerated.UpdateCallable UpdateCamera;
     private float angleCompass;
     private float angleElevation;
     private float angleRoll;

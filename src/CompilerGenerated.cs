@@ -6,10 +6,10 @@ public sealed class CompilerGenerated
     /// <summary>
     /// Takes nothing: the pre and post state updates, the camera update.
     /// </summary>
-    public delegate void cs();
+    public delegate void UpdateCallable();
 
     /// <summary>
     /// Takes the int event code: the states.
     /// </summary>
-    public delegate void cr(int evt);
+    public delegate void StateCallable(int evt);
 }

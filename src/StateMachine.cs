@@ -13,15 +13,15 @@ public class StateMachine : MonoBehaviour
     /// activeState, previousState and nextState hold callables that take one int event code.
     /// previousState keeps the state that was left, so it can be returned to.
     /// </summary>
-    public CompilerGenerated.cr activeState;
-    public CompilerGenerated.cr previousState;
-    public CompilerGenerated.cr nextState;
+    public CompilerGenerated.StateCallable activeState;
+    public CompilerGenerated.StateCallable previousState;
+    public CompilerGenerated.StateCallable nextState;
     /// <summary>
     /// These hooks run around the active state's update. SetPreStateUpdate and SetPostStateUpdate
     /// replace them.
     /// </summary>
-    public CompilerGenerated.cs preStateUpdate;
-    public CompilerGenerated.cs postStateUpdate;
+    public CompilerGenerated.UpdateCallable preStateUpdate;
+    public CompilerGenerated.UpdateCallable postStateUpdate;
     /// <summary>
     /// stateStartTime marks when the active state was entered, and stateTime is the time elapsed
     /// since then.
