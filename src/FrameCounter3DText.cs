@@ -10,9 +10,8 @@ public class FrameCounter3DText : MonoBehaviour
 
 	public void Start()
 	{
-		// The cast is redundant, because GetComponent<TextMesh> already returns a TextMesh.
-		TM = (TextMesh)this.gameObject.GetComponent<TextMesh>();
-		StartCoroutine(Main2());
+		TM = this.gameObject.GetComponent<TextMesh>();
+		StartCoroutine(ShowFramerate());
 	}
 
 	public void Main()
@@ -22,7 +21,7 @@ public class FrameCounter3DText : MonoBehaviour
  	/// <summary>
  	/// Each second, the text is set to the current value of Util.Framerate.
  	/// </summary>
- 	public IEnumerator Main2()
+ 	public IEnumerator ShowFramerate()
 	{
 		while (true)
 		{
