@@ -436,7 +436,7 @@ public class LevelManager : MonoBehaviour
 	
 	public void ShowGameOver()
 	{	
-		// level record time for Milestone3
+		// level record time
 		AchievementManager.LevelEnded(Time.time - _timeStartLevel);
 		
 		HUDManager.instance.gameObject.SendMessage("ShowGameOver");

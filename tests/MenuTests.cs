@@ -1,5 +1,5 @@
-// Issue 4: the menu and its pages, the SoundManager, the options, clearing high scores, buying and
-// quitting, through the scenes the host builds.
+// The menu and its pages, the SoundManager, the options, clearing high scores, buying and quitting,
+// through the scenes the host builds.
 using System;
 using System.Collections;
 using System.IO;
