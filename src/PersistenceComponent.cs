@@ -15,8 +15,7 @@ public class PersistenceComponent : MonoBehaviour {
 	private void ComputeID() {
 		if(id == null) {
 			GameObject parent = this.gameObject;
-			string path = "";
-			path = parent.name;
+			string path = parent.name;
 			
 			while(parent.transform.parent != null) 
 			{

@@ -24,7 +24,7 @@ public class ReportDataClearedMenuPage : MenuPage {
 		style.font = _menu._bigFont;
 		style.normal.textColor = Color.white;
 		// Font size is two thirds of the button height, e.g. 60 gives 40.
-		style.fontSize = (int)((float)buttonHeight/1.5f);
+		style.fontSize = (int)(buttonHeight/1.5f);
 		Vector2 textSize = style.CalcSize(new GUIContent(text));
 		// Centred horizontally from the measured text width.
 		Util.Text(new Rect(Screen.width/2 - textSize.x/2, Screen.height/2, Screen.width, buttonHeight), text, style);

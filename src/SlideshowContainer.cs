@@ -133,7 +133,7 @@ public partial class SlideshowContainer : MonoBehaviour {
 				}
 				
 				// Fade by distance: centre at offset 0 gives 1, one step away gives 0.
-				alpha = 1.0f + 0.9f * offsetFactorX(_offset) - (float)Mathf.Abs(relativeIndex);
+				alpha = 1.0f + 0.9f * offsetFactorX(_offset) - Mathf.Abs(relativeIndex);
 			
 				// Scaled from a 1077x768 layout.
 				texWidth = tex.width * Screen.width / 1077;
@@ -147,7 +147,7 @@ public partial class SlideshowContainer : MonoBehaviour {
 				// Standing size uses height for both axes to keep the aspect ratio.
 				texWidth = _slideWidth * Screen.height / 768;
 				texHeight = _slideHeight * Screen.height / 768;
-				xPos = ((float)Screen.width / 2.0f) - ((float)texWidth / 2.0f)  - ((float)texWidth) * (float)relativeIndex - _offset;
+				xPos = Screen.width / 2.0f - texWidth / 2.0f - texWidth * relativeIndex - _offset;
 			}
 			
 			GUI.color = new Color(1.0f, 1.0f, 1.0f, alpha);
